@@ -1,0 +1,119 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+// 이것은 input 데이터셋(정제된 1레벨 구조 데이터셋)을 output으로 보내는 예제
+
+using System.Runtime.InteropServices;
+using XAPILib;  // include XAPILib
+
+namespace WebApplication1
+{
+    public class _Default 
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
+
+public class Default : System.Web.UI.Page
+{
+    PlatformRequest XapiRequest;
+    PlatformData OutPlatformData;
+    PlatformData InPlatformData;
+    PlatformResponse XapiResponse;
+
+    // 이걸 정의해 줘야 byte array 로 변환 할수가 있다.
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode, Pack = 1)]
+    public struct zSample
+    {
+        /// <summary>
+        /// ByValTStr with SizeConst 260 fixes each field at 260 chars inline, which gives the
+        /// struct a fixed size that can be copied to bytes.
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string Path;
+
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string UserName;
+    };
+
+    [STAThread]
+    public static byte[] RawSerialize(object anything, int RawSize)
+    {
+        int rawsize = RawSize;
+        // RawSize must be at least the marshalled size of the struct, or StructureToPtr writes
+        // past the buffer; for zSample that is 2 × 260 UTF-16 chars = 1040 bytes.
+        IntPtr buffer = Marshal.AllocHGlobal(rawsize);
+        Marshal.StructureToPtr(anything, buffer, false);
+        byte[] rawdatas = new byte[rawsize];
+        Marshal.Copy(buffer, rawdatas, 0, rawsize);
+        // The buffer is freed only on this path, so an exception from StructureToPtr or Copy leaks
+        // it.
+        Marshal.FreeHGlobal(buffer);
+        return rawdatas;
+    }
+
+    [STAThread]
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        XapiRequest = (PlatformRequest)Server.CreateObject("XAPI.PlatformRequest");
+        XapiResponse = (PlatformResponse)Server.CreateObject("XAPI.PlatformResponse"); 
+        OutPlatformData = (PlatformData)Server.CreateObject("XAPI.PlatformData");      
+        XAPILib.DataSet OutDataSet = (DataSet)Server.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet InDataSet = (DataSet)Server.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet AddDataset = (DataSet)Server.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet RetDataset = (DataSet)Server.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet BusinessLogicOutDS = (DataSet)Server.CreateObject("XAPI.DataSet");
+                
+        XapiRequest.ReceiveData();
+        InPlatformData = XapiRequest.GetData();
+        // If the request has no dataset named input, the calls on InDataSet inside the try throw
+        // and the reply gets -999.
+        InDataSet = InPlatformData.GetDatasetByName("input");
+
+        string XapiRequestError = XapiRequest.GetLastErrorString();
+
+        try
+        {
+            // ErrorCode carries the request's last error string, so a receive failure is reported
+            // here, while ErrorMsg still says Success.
+            OutPlatformData.AddVariable("ErrorCode", XapiRequestError);
+            OutPlatformData.AddVariable("ErrorMsg", "Success");
+
+            OutDataSet.Name = "output";
+
+            for (int k_col = 0; k_col < InDataSet.GetColumnCount(); k_col++)
+            {
+                // Names and types come from the input, but every column is given a size of 256,
+                // whatever the input size was.
+                OutDataSet.AddColumn(InDataSet.GetColumnName(k_col), InDataSet.GetColumnDataType(k_col), 256);
+            }
+
+            for (int k_row = 0; k_row <= InDataSet.GetRowCount() - 1; k_row++)
+            {
+                OutDataSet.NewRow();
+                for (int m_col = 0; m_col <= InDataSet.GetColumnCount() - 1; m_col++)
+                {
+                    string ColumnName = InDataSet.GetColumnName(m_col);
+                    object ColumnValue = InDataSet.GetValueByName(k_row, ColumnName);
+                    // Row index k_row matches the row just created by NewRow only while the output
+                    // starts empty and one row is added per input row.
+                    OutDataSet.SetValue(k_row, m_col, ColumnValue);
+                }
+            }
+
+            OutPlatformData.AddDataset(OutDataSet);
+         }
+        catch (Exception e1)
+        {
+            // The catch adds ErrorCode and ErrorMsg again after the try already added them, so the
+            // reply may carry both pairs.
+            OutPlatformData.AddVariable("ErrorCode", "-999");
+            OutPlatformData.AddVariable("ErrorMsg", e1.Message);
+        }        
+
+        XapiResponse.SetData(OutPlatformData);
+        XapiResponse.SendData();
+    }
+}

@@ -1,0 +1,283 @@
+namespace XAPILib
+{
+    
+    
+    /// <summary>
+    /// Event sink for the request stream, with no class interface and hidden in the type library.
+    /// Each attached receiver gets its own helper, and the provider tracks the helper by its
+    /// cookie.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _IPlatformRequestEvents_SinkHelper : global::XAPILib._IPlatformRequestEvents
+    {
+        
+        /// <summary>
+        /// The cookie the connection point returns when this sink is advised. It stays zero until
+        /// then, and unadvising needs the same value.
+        /// </summary>
+        public int m_dwCookie;
+        
+        internal _IPlatformRequestEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+        }
+    }
+    
+    internal sealed partial class _IPlatformRequestEvents_EventProvider : global::XAPILib._IPlatformRequestEvents_Event, global::System.IDisposable
+    {
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private global::System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // The sixteen bytes are the fixed interface ID of the request event stream, laid out
+            // the way the Guid byte-array constructor reads them. Changing any byte looks up a
+            // different connection point.
+            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
+                        69, 
+                        113, 
+                        175, 
+                        79, 
+                        141, 
+                        218, 
+                        241, 
+                        66, 
+                        149, 
+                        58, 
+                        153, 
+                        225, 
+                        148, 
+                        93, 
+                        148, 
+                        109});
+            // Looks up the server's connection point for this stream by its fixed interface ID.
+            // This reaches the COM server, so it fails at this call if the container has no point
+            // for that ID.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            // The out parameter is already an IConnectionPoint, so this cast only restates its
+            // type. The field stays null until Init has run, and code that advises or unadvises
+            // sinks needs it set first.
+            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            // The sink list is created only here, after the connection point is found. If the
+            // lookup above throws, the list stays null.
+            this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
+        }
+        
+        public _IPlatformRequestEvents_EventProvider(object container)
+        {
+            // Throws InvalidCastException right away if the object passed in is not a COM
+            // connection point container. Nothing is looked up here, since Init does that work
+            // later.
+            this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // Runs this object's Finalize method directly so cleanup happens now. SuppressFinalize
+            // then keeps the garbage collector from running it a second time.
+            this.Finalize();
+            global::System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _IPlatformResponseEvents_SinkHelper : global::XAPILib._IPlatformResponseEvents
+    {
+        
+        public int m_dwCookie;
+        
+        internal _IPlatformResponseEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+        }
+    }
+    
+    internal sealed partial class _IPlatformResponseEvents_EventProvider : global::XAPILib._IPlatformResponseEvents_Event, global::System.IDisposable
+    {
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private global::System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // The fixed interface ID of the response event stream. The lookup works the same way
+            // as for requests.
+            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
+                        247, 
+                        107, 
+                        214, 
+                        72, 
+                        126, 
+                        162, 
+                        250, 
+                        69, 
+                        161, 
+                        126, 
+                        7, 
+                        5, 
+                        79, 
+                        121, 
+                        250, 
+                        114});
+            // Fails here if the server has no connection point for the response stream.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
+        }
+        
+        public _IPlatformResponseEvents_EventProvider(object container)
+        {
+            // The container must support IConnectionPointContainer, or this cast throws.
+            this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // Runs cleanup now and then stops the collector from finalizing again, as for
+            // requests.
+            this.Finalize();
+            global::System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _IDataSetEvents_SinkHelper : global::XAPILib._IDataSetEvents
+    {
+        
+        public int m_dwCookie;
+        
+        internal _IDataSetEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+        }
+    }
+    
+    internal sealed partial class _IDataSetEvents_EventProvider : global::XAPILib._IDataSetEvents_Event, global::System.IDisposable
+    {
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private global::System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // The fixed interface ID of the data set event stream. The lookup works the same way
+            // as for requests.
+            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
+                        243, 
+                        42, 
+                        80, 
+                        30, 
+                        237, 
+                        31, 
+                        146, 
+                        77, 
+                        189, 
+                        2, 
+                        126, 
+                        175, 
+                        89, 
+                        183, 
+                        175, 
+                        124});
+            // Fails here if the server has no connection point for the data set stream.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
+        }
+        
+        public _IDataSetEvents_EventProvider(object container)
+        {
+            // The container must support IConnectionPointContainer, or this cast throws.
+            this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // Runs cleanup now and then stops the collector from finalizing again, as for
+            // requests.
+            this.Finalize();
+            global::System.GC.SuppressFinalize(this);
+        }
+    }
+    
+    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _IPlatformDataEvents_SinkHelper : global::XAPILib._IPlatformDataEvents
+    {
+        
+        public int m_dwCookie;
+        
+        internal _IPlatformDataEvents_SinkHelper()
+        {
+            this.m_dwCookie = 0;
+        }
+    }
+    
+    internal sealed partial class _IPlatformDataEvents_EventProvider : global::XAPILib._IPlatformDataEvents_Event, global::System.IDisposable
+    {
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        
+        private global::System.Collections.ArrayList m_aEventSinkHelpers;
+        
+        private global::System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        
+        private void Init()
+        {
+            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
+            // The fixed interface ID of the platform data event stream. The lookup works the same
+            // way as for requests.
+            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
+                        240, 
+                        85, 
+                        3, 
+                        144, 
+                        83, 
+                        253, 
+                        119, 
+                        71, 
+                        149, 
+                        152, 
+                        255, 
+                        36, 
+                        80, 
+                        51, 
+                        74, 
+                        171});
+            // Fails here if the server has no connection point for the platform data stream.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
+            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
+        }
+        
+        public _IPlatformDataEvents_EventProvider(object container)
+        {
+            // The container must support IConnectionPointContainer, or this cast throws.
+            this.m_ConnectionPointContainer = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
+        }
+        
+        public void Dispose()
+        {
+            // Runs cleanup now and then stops the collector from finalizing again, as for
+            // requests.
+            this.Finalize();
+            global::System.GC.SuppressFinalize(this);
+        }
+    }
+}
