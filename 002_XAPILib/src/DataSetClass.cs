@@ -134,6 +134,8 @@ namespace XAPILib
         public virtual extern bool HasSavedData();
         [DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int IndexOfColumn([MarshalAs(UnmanagedType.BStr), In] string strName);
+        [DispId(30)]
+        public virtual extern string Name { [MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.BStr)] get; [MethodImpl(MethodImplOptions.InternalCall)][param: In, MarshalAs(UnmanagedType.BStr)] set; }
         [DispId(0x20), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool IsConstantColumn([In] int nIndex);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x21)]

@@ -79,9 +79,9 @@ namespace XAPILib
         
         public void Dispose()
         {
-            // Runs this object's Finalize method directly so cleanup happens now. SuppressFinalize
-            // then keeps the garbage collector from running it a second time.
-            this.Finalize();
+            // Runs the clean-up now. SuppressFinalize then keeps the garbage collector from
+            // running it a second time through the finalizer.
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -146,7 +146,7 @@ namespace XAPILib
         {
             // Runs cleanup now and then stops the collector from finalizing again, as for
             // requests.
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -211,7 +211,7 @@ namespace XAPILib
         {
             // Runs cleanup now and then stops the collector from finalizing again, as for
             // requests.
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
     }
@@ -276,7 +276,7 @@ namespace XAPILib
         {
             // Runs cleanup now and then stops the collector from finalizing again, as for
             // requests.
-            this.Finalize();
+            this.Cleanup();
             global::System.GC.SuppressFinalize(this);
         }
     }

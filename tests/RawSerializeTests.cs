@@ -1,0 +1,25 @@
+using System.Text;
+using Xunit;
+
+public class RawSerializeTests
+{
+    static string Utf16UpToNul(byte[] bytes, int start)
+    {
+        int end = start;
+        while (bytes[end] != 0 || bytes[end + 1] != 0)
+            end += 2;
+        return Encoding.Unicode.GetString(bytes, start, end - start);
+    }
+
+    [Fact]
+    public void ZSampleIsLaidOutAsTwoFixedUtf16Fields()
+    {
+        var sample = new Default.zSample { Path = @"C:\data\파일.txt", UserName = "tester" };
+
+        byte[] bytes = Default.RawSerialize(sample, 1040);
+
+        Assert.Equal(1040, bytes.Length);
+        Assert.Equal(sample.Path, Utf16UpToNul(bytes, 0));
+        Assert.Equal(sample.UserName, Utf16UpToNul(bytes, 520));
+    }
+}
