@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Microsoft.VisualBasic;  // Interaction.CreateObject
 using XAPILib;  // include XAPILib
 
 namespace WebApplication1
@@ -25,10 +26,10 @@ public class CS_XAPI : System.Web.UI.Page  // 이렇게 해야 작동한다 왜�
 
         // XAPI의 개체를 생성
 
-        XapiRequest = (PlatformRequest)Server.CreateObject("XAPI.PlatformRequest");
-        XapiResponse = (PlatformResponse)Server.CreateObject("XAPI.PlatformResponse"); 
-        OutPlatformData = (PlatformData)Server.CreateObject("XAPI.PlatformData"); // output 플랫폼 데이터로 사용하기 때문에 in꺼는 만들 필요가 없다
-        XAPILib.DataSet OutDataSet = (DataSet)Server.CreateObject("XAPI.DataSet");   // output 데이터셋 
+        XapiRequest = (PlatformRequest)Interaction.CreateObject("XAPI.PlatformRequest");
+        XapiResponse = (PlatformResponse)Interaction.CreateObject("XAPI.PlatformResponse"); 
+        OutPlatformData = (PlatformData)Interaction.CreateObject("XAPI.PlatformData"); // output 플랫폼 데이터로 사용하기 때문에 in꺼는 만들 필요가 없다
+        XAPILib.DataSet OutDataSet = (DataSet)Interaction.CreateObject("XAPI.DataSet");   // output 데이터셋 
         
         // output 플랫폼 데이터에 추가되는 부분
         string XapiRequestError = XapiRequest.GetLastErrorString();  // XAPI에러의 이유를 가져옴 (Linux에서 --> PlatformRequest 개체를 못찾을 경우 사용)

@@ -2,6 +2,7 @@ using System;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using Microsoft.VisualBasic;  // Interaction.CreateObject
 
 // 이것은 input 데이터셋(정제된 1레벨 구조 데이터셋)을 output으로 보내는 예제
 
@@ -57,14 +58,14 @@ public class Default : System.Web.UI.Page
     [STAThread]
     protected void Page_Load(object sender, EventArgs e)
     {
-        XapiRequest = (PlatformRequest)Server.CreateObject("XAPI.PlatformRequest");
-        XapiResponse = (PlatformResponse)Server.CreateObject("XAPI.PlatformResponse"); 
-        OutPlatformData = (PlatformData)Server.CreateObject("XAPI.PlatformData");      
-        XAPILib.DataSet OutDataSet = (DataSet)Server.CreateObject("XAPI.DataSet");
-        XAPILib.DataSet InDataSet = (DataSet)Server.CreateObject("XAPI.DataSet");
-        XAPILib.DataSet AddDataset = (DataSet)Server.CreateObject("XAPI.DataSet");
-        XAPILib.DataSet RetDataset = (DataSet)Server.CreateObject("XAPI.DataSet");
-        XAPILib.DataSet BusinessLogicOutDS = (DataSet)Server.CreateObject("XAPI.DataSet");
+        XapiRequest = (PlatformRequest)Interaction.CreateObject("XAPI.PlatformRequest");
+        XapiResponse = (PlatformResponse)Interaction.CreateObject("XAPI.PlatformResponse"); 
+        OutPlatformData = (PlatformData)Interaction.CreateObject("XAPI.PlatformData");      
+        XAPILib.DataSet OutDataSet = (DataSet)Interaction.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet InDataSet = (DataSet)Interaction.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet AddDataset = (DataSet)Interaction.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet RetDataset = (DataSet)Interaction.CreateObject("XAPI.DataSet");
+        XAPILib.DataSet BusinessLogicOutDS = (DataSet)Interaction.CreateObject("XAPI.DataSet");
                 
         XapiRequest.ReceiveData();
         InPlatformData = XapiRequest.GetData();
