@@ -63,7 +63,10 @@ public class PageTests : IClassFixture<Site>
             @"<PlatformData><DataSet name=""other""><Column name=""a"" type=""STRING"" size=""8""/></DataSet></PlatformData>");
 
         Assert.Equal(new[] { "", "-999" }, Variable(reply, "ErrorCode"));
-        Assert.Equal("Success", Variable(reply, "ErrorMsg")[0]);
+        string[] messages = Variable(reply, "ErrorMsg");
+        Assert.Equal(2, messages.Length);
+        Assert.Equal("Success", messages[0]);
+        Assert.NotEqual("", messages[1]);
         Assert.Null(DataSet(reply, "output"));
     }
 
