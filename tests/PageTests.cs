@@ -17,6 +17,9 @@ public class PageTests : IClassFixture<Site>
     static XElement DataSet(XElement reply, string name) =>
         reply.Elements("DataSet").SingleOrDefault(d => (string)d.Attribute("name") == name);
 
+    static string[] Columns(XElement dataset) =>
+        dataset.Elements("Column").Select(c => $"{c.Attribute("name").Value} {c.Attribute("type").Value} {c.Attribute("size").Value}").ToArray();
+
     static string[][] Rows(XElement dataset) =>
         dataset.Elements("Row").Select(r => r.Elements("Value").Select(v => v.Value).ToArray()).ToArray();
 
@@ -28,8 +31,7 @@ public class PageTests : IClassFixture<Site>
         Assert.Equal(new[] { "" }, Variable(reply, "ErrorCode"));
         Assert.Equal(new[] { "Success" }, Variable(reply, "ErrorMsg"));
         XElement output = DataSet(reply, "output");
-        Assert.Equal(new[] { "col0 STRING 256", "col1 STRING 256" },
-            output.Elements("Column").Select(c => $"{c.Attribute("name").Value} {c.Attribute("type").Value} {c.Attribute("size").Value}"));
+        Assert.Equal(new[] { "col0 STRING 256", "col1 STRING 256" }, Columns(output));
         Assert.Equal(Enumerable.Range(0, 11).Select(k => new[] { "TEST_" + k, "TEST_" + k }), Rows(output));
     }
 
@@ -51,8 +53,7 @@ public class PageTests : IClassFixture<Site>
         Assert.Equal(new[] { "" }, Variable(reply, "ErrorCode"));
         Assert.Equal(new[] { "Success" }, Variable(reply, "ErrorMsg"));
         XElement output = DataSet(reply, "output");
-        Assert.Equal(new[] { "id INT 256", "name STRING 256" },
-            output.Elements("Column").Select(c => $"{c.Attribute("name").Value} {c.Attribute("type").Value} {c.Attribute("size").Value}"));
+        Assert.Equal(new[] { "id INT 256", "name STRING 256" }, Columns(output));
         Assert.Equal(new[] { new[] { "1", "홍길동" }, new[] { "2", "b" }, new[] { "3", "" } }, Rows(output));
     }
 
