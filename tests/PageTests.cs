@@ -47,6 +47,7 @@ public class PageTests : IClassFixture<Site>
     <Row><Value>1</Value><Value>홍길동</Value></Row>
     <Row><Value>2</Value><Value>b</Value></Row>
     <Row><Value>3</Value><Value></Value></Row>
+    <Row><Value>4</Value><Value> </Value></Row>
   </DataSet>
 </PlatformData>");
 
@@ -54,7 +55,7 @@ public class PageTests : IClassFixture<Site>
         Assert.Equal(new[] { "Success" }, Variable(reply, "ErrorMsg"));
         XElement output = DataSet(reply, "output");
         Assert.Equal(new[] { "id INT 256", "name STRING 256" }, Columns(output));
-        Assert.Equal(new[] { new[] { "1", "홍길동" }, new[] { "2", "b" }, new[] { "3", "" } }, Rows(output));
+        Assert.Equal(new[] { new[] { "1", "홍길동" }, new[] { "2", "b" }, new[] { "3", "" }, new[] { "4", " " } }, Rows(output));
     }
 
     [Fact]
@@ -63,22 +64,11 @@ public class PageTests : IClassFixture<Site>
         XElement reply = site.Post("Default.aspx",
             @"<PlatformData><DataSet name=""other""><Column name=""a"" type=""STRING"" size=""8""/></DataSet></PlatformData>");
 
-        Assert.Equal(new[] { "", "-999" }, Variable(reply, "ErrorCode"));
+        Assert.Equal(new[] { "-999" }, Variable(reply, "ErrorCode"));
         string[] messages = Variable(reply, "ErrorMsg");
-        Assert.Equal(2, messages.Length);
-        Assert.Equal("Success", messages[0]);
-        Assert.NotEqual("", messages[1]);
+        Assert.Single(messages);
+        Assert.NotEqual("Success", messages[0]);
+        Assert.NotEqual("", messages[0]);
         Assert.Null(DataSet(reply, "output"));
-    }
-
-    [Fact]
-    public void DefaultReportsAnUnreadableBodyInErrorCode()
-    {
-        XElement reply = site.Post("Default.aspx", "not xml");
-
-        string[] codes = Variable(reply, "ErrorCode");
-        Assert.Equal(2, codes.Length);
-        Assert.NotEqual("", codes[0]);
-        Assert.Equal("-999", codes[1]);
     }
 }

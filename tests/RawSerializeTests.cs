@@ -22,4 +22,12 @@ public class RawSerializeTests
         Assert.Equal(sample.Path, Utf16UpToNul(bytes, 0));
         Assert.Equal(sample.UserName, Utf16UpToNul(bytes, 520));
     }
+
+    [Fact]
+    public void ASizeBelowTheStructKeepsItsFirstBytes()
+    {
+        var sample = new Default.zSample { Path = new string('p', 259), UserName = new string('u', 259) };
+
+        Assert.Equal(Encoding.Unicode.GetBytes("pppp"), Default.RawSerialize(sample, 8));
+    }
 }

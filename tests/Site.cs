@@ -65,7 +65,7 @@ public sealed class Site : IDisposable
     public XElement Get(string page)
     {
         using (var client = new WebClient { Encoding = Encoding.UTF8 })
-            return XElement.Parse(client.DownloadString(Root + page));
+            return XElement.Parse(client.DownloadString(Root + page), LoadOptions.PreserveWhitespace);
     }
 
     public XElement Post(string page, string body)
@@ -73,7 +73,7 @@ public sealed class Site : IDisposable
         using (var client = new WebClient { Encoding = Encoding.UTF8 })
         {
             client.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
-            return XElement.Parse(client.UploadString(Root + page, body));
+            return XElement.Parse(client.UploadString(Root + page, body), LoadOptions.PreserveWhitespace);
         }
     }
 

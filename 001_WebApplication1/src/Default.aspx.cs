@@ -43,16 +43,20 @@ public class Default : System.Web.UI.Page
     public static byte[] RawSerialize(object anything, int RawSize)
     {
         int rawsize = RawSize;
-        // RawSize must be at least the marshalled size of the struct, or StructureToPtr writes
-        // past the buffer; for zSample that is 2 × 260 UTF-16 chars = 1040 bytes.
-        IntPtr buffer = Marshal.AllocHGlobal(rawsize);
-        Marshal.StructureToPtr(anything, buffer, false);
-        byte[] rawdatas = new byte[rawsize];
-        Marshal.Copy(buffer, rawdatas, 0, rawsize);
-        // The buffer is freed only on this path, so an exception from StructureToPtr or Copy leaks
-        // it.
-        Marshal.FreeHGlobal(buffer);
-        return rawdatas;
+        // The buffer holds at least the marshalled struct (for zSample 2 × 260 UTF-16 chars =
+        // 1040 bytes), so StructureToPtr stays inside it; the first RawSize bytes are returned.
+        IntPtr buffer = Marshal.AllocHGlobal(Math.Max(rawsize, Marshal.SizeOf(anything)));
+        try
+        {
+            Marshal.StructureToPtr(anything, buffer, false);
+            byte[] rawdatas = new byte[rawsize];
+            Marshal.Copy(buffer, rawdatas, 0, rawsize);
+            return rawdatas;
+        }
+        finally
+        {
+            Marshal.FreeHGlobal(buffer);
+        }
     }
 
     [STAThread]
@@ -108,8 +112,8 @@ public class Default : System.Web.UI.Page
          }
         catch (Exception e1)
         {
-            // The catch adds ErrorCode and ErrorMsg again after the try already added them, so the
-            // reply may carry both pairs.
+            // AddVariable on a name the try already added replaces its value, so the reply says
+            // -999 and the exception's text.
             OutPlatformData.AddVariable("ErrorCode", "-999");
             OutPlatformData.AddVariable("ErrorMsg", e1.Message);
         }        

@@ -143,16 +143,16 @@ namespace XAPILib
         [DispId(0x43), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void LoadXML([MarshalAs(UnmanagedType.BStr), In] string strXML);
         /// <summary>
-        /// These two DispIds are in the 0x6002xxxx range, unlike the small sequential ones used by
-        /// the data members.
+        /// These two DispIds are in the 0x6003xxxx range, as on IDataSet, unlike the small
+        /// sequential ones used by the data members.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020001)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030001)]
         public virtual extern void OnEndPage();
         /// <summary>
         /// The argument is passed as a raw IUnknown, so any COM object can be handed in without a
         /// specific interface.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60020000)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030000)]
         public virtual extern void OnStartPage([MarshalAs(UnmanagedType.IUnknown), In] object piUnk);
         [DispId(0x33), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int Reset();

@@ -15,9 +15,16 @@ namespace XAPI
         readonly List<KeyValuePair<string, object>> variables = new List<KeyValuePair<string, object>>();
         readonly List<XAPILib.DataSet> datasets = new List<XAPILib.DataSet>();
 
+        /// <summary>
+        /// Adds the variable, or replaces the value of the one already of that name.
+        /// </summary>
         public int AddVariable(string strName, object vValue)
         {
-            variables.Add(new KeyValuePair<string, object>(strName, vValue));
+            int index = variables.FindIndex(v => v.Key == strName);
+            if (index < 0)
+                variables.Add(new KeyValuePair<string, object>(strName, vValue));
+            else
+                variables[index] = new KeyValuePair<string, object>(strName, vValue);
             return 0;
         }
 
@@ -51,7 +58,7 @@ namespace XAPI
         /// </summary>
         public void LoadXML(string strXML)
         {
-            XElement root = XElement.Parse(strXML);
+            XElement root = XElement.Parse(strXML, LoadOptions.PreserveWhitespace);
             variables.Clear();
             datasets.Clear();
             foreach (XElement v in root.Elements("Variable"))
