@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 here=$(pwd)
 
-dotnet build 001_WebApplication1 -nologo -v quiet
+dotnet build WebApplication1 -nologo -v quiet
 
 prefix=$(mktemp -d)
 chmod 755 "$prefix"
@@ -18,7 +18,7 @@ stop() {
 }
 trap stop INT TERM EXIT
 
-fastcgi-mono-server4 /applications=/:"$here/001_WebApplication1/src" /socket=tcp:127.0.0.1:9000 &
+fastcgi-mono-server4 /applications=/:"$here/WebApplication1/src" /socket=tcp:127.0.0.1:9000 &
 pids+=($!)
 nginx -p "$prefix" -e stderr -c "$here/nginx.conf" -g 'daemon off;' &
 pids+=($!)
