@@ -1,6 +1,7 @@
 namespace XAPILib
 {
     using System;
+    using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.ComTypes;
 
@@ -115,6 +116,133 @@ namespace XAPILib
 
         [DispId(1610809344)]
         public virtual extern void OnStartPage([In, MarshalAs(UnmanagedType.IUnknown)] object piUnk);
+    }
+
+    /// <summary>
+    /// Creatable coclass; every member is extern and forwards to the native object. Events come
+    /// from _IPlatformDataEvents, declared here with the double-NUL terminator that
+    /// ComSourceInterfaces expects.
+    /// </summary>
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("XAPILib._IPlatformDataEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("2B736E03-B816-4BCB-B4C7-AE2EE08BA1BB"), ComImport]
+    public class PlatformDataClass : IPlatformData, PlatformData, _IPlatformDataEvents_Event
+    {
+        /// <summary>
+        /// These DispIds and signatures must mirror IPlatformData exactly, since calls through
+        /// either the class or the interface reach the same native slot.
+        /// </summary>
+        [DispId(1610809344)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void OnStartPage([In] [MarshalAs(UnmanagedType.IUnknown)] object piUnk);
+
+        [DispId(1610809345)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void OnEndPage();
+
+        [DispId(3)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int AddVariable([In] [MarshalAs(UnmanagedType.BStr)] string strName, [In] [MarshalAs(UnmanagedType.Struct)] object vValue);
+
+        [DispId(4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ClearDatasets();
+
+        [DispId(5)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void ClearVariables();
+
+        [DispId(6)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataSet GetDataset([In] int nIndex);
+
+        [DispId(7)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataSet GetDatasetByName([In] [MarshalAs(UnmanagedType.BStr)] string strName);
+
+        [DispId(8)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetDatasetCount();
+
+        [DispId(9)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetErrorCode();
+
+        [DispId(10)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object GetVariable([In] int nIndex);
+
+        [DispId(11)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object GetVariableByName([In] [MarshalAs(UnmanagedType.BStr)] string strName);
+
+        [DispId(12)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int GetVariableCount();
+
+        [DispId(13)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetVariableName([In] int nIndex);
+
+        [DispId(14)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int InsertDataset([In] int nIndex, [In] [MarshalAs(UnmanagedType.Interface)] DataSet rsDataset);
+
+        [DispId(15)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataSet RemoveDataset([In] int nIndex);
+
+        [DispId(16)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataSet RemoveDatasetByName([In] [MarshalAs(UnmanagedType.BStr)] string strName);
+
+        [DispId(17)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int RemoveVariable([In] int nIndex);
+
+        [DispId(18)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int RemoveVariableByName([In] [MarshalAs(UnmanagedType.BStr)] string strName);
+
+        [DispId(19)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int SetDataset([In] int nIndex, [In] [MarshalAs(UnmanagedType.Interface)] DataSet rsDataset);
+
+        [DispId(20)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int SetVariable([In] int nIndex, [In] [MarshalAs(UnmanagedType.Struct)] object vValue);
+
+        [DispId(21)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int SetVariableByName([In] [MarshalAs(UnmanagedType.BStr)] string strName, [In] [MarshalAs(UnmanagedType.Struct)] object vValue);
+
+        [DispId(23)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern DataSet AddDatasetByName([In] [MarshalAs(UnmanagedType.BStr)] string id);
+
+        [DispId(24)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern int AddDataset([In] [MarshalAs(UnmanagedType.Interface)] DataSet AddDataset);
+
+        [DispId(25)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string SaveXML();
+
+        [DispId(26)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void LoadXML([In] [MarshalAs(UnmanagedType.BStr)] string strXML);
+
+        [DispId(27)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        public virtual extern string GetLastErrorString();
     }
 
     /// <summary>
