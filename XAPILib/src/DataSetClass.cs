@@ -7,14 +7,13 @@ namespace XAPILib
     /// <summary>
     /// COM-imported coclass: instances are created by the registered native component for this
     /// GUID, and every member body lives there, so the declarations must match the native interface
-    /// exactly. ClassInterface 0 means no class interface is generated; callers reach members
-    /// through the implemented interfaces, and events come from the _IDataSetEvents source
-    /// interface.
+    /// exactly. ClassInterfaceType.None means no class interface is generated; callers reach
+    /// members through the implemented interfaces, and events come from the _IDataSetEvents
+    /// source interface.
     /// </summary>
-    [ComImport, ClassInterface((short) 0), Guid("376C471A-0A21-46B0-AE44-144F235B2C2E"), TypeLibType((short) 2), ComSourceInterfaces(typeof(_IDataSetEvents))]
+    [ComImport, ClassInterface(ClassInterfaceType.None), Guid("376C471A-0A21-46B0-AE44-144F235B2C2E"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces(typeof(_IDataSetEvents))]
     public class DataSetClass : IDataSet, DataSet, _IDataSetEvents_Event
     {
-        // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern int AddColumn([In, MarshalAs(UnmanagedType.BStr)] string strName, [In, MarshalAs(UnmanagedType.BStr)] string strDataType, [In] int nDataSize);
         /// <summary>
@@ -127,10 +126,9 @@ namespace XAPILib
         [DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool HasRemovedData();
         /// <summary>
-        /// TypeLibFunc 0x40 marks this member as hidden in the type library; it stays callable from
-        /// .NET.
+        /// FHidden hides this member in the type library; it stays callable from .NET.
         /// </summary>
-        [DispId(0x1c), TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x1c), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern bool HasSavedData();
         [DispId(0x1d), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int IndexOfColumn([MarshalAs(UnmanagedType.BStr), In] string strName);

@@ -35,7 +35,6 @@ namespace XAPILib
         
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
             // The sixteen bytes are the fixed interface ID of the request event stream, laid out
             // the way the Guid byte-array constructor reads them. Changing any byte looks up a
             // different connection point.
@@ -59,11 +58,9 @@ namespace XAPILib
             // Looks up the server's connection point for this stream by its fixed interface ID.
             // This reaches the COM server, so it fails at this call if the container has no point
             // for that ID.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            // The out parameter is already an IConnectionPoint, so this cast only restates its
-            // type. The field stays null until Init has run, and code that advises or unadvises
-            // sinks needs it set first.
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
+            // The field stays null until Init has run, and code that advises or unadvises sinks
+            // needs it set first.
             // The sink list is created only here, after the connection point is found. If the
             // lookup above throws, the list stays null.
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -110,7 +107,6 @@ namespace XAPILib
         
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
             // The fixed interface ID of the response event stream. The lookup works the same way
             // as for requests.
             global::System.Guid tmpIID = new global::System.Guid(new byte[] {
@@ -131,8 +127,7 @@ namespace XAPILib
                         250, 
                         114});
             // Fails here if the server has no connection point for the response stream.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         
@@ -175,7 +170,6 @@ namespace XAPILib
         
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
             // The fixed interface ID of the data set event stream. The lookup works the same way
             // as for requests.
             global::System.Guid tmpIID = new global::System.Guid(new byte[] {
@@ -196,8 +190,7 @@ namespace XAPILib
                         175, 
                         124});
             // Fails here if the server has no connection point for the data set stream.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         
@@ -240,7 +233,6 @@ namespace XAPILib
         
         private void Init()
         {
-            global::System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
             // The fixed interface ID of the platform data event stream. The lookup works the same
             // way as for requests.
             global::System.Guid tmpIID = new global::System.Guid(new byte[] {
@@ -261,8 +253,7 @@ namespace XAPILib
                         74, 
                         171});
             // Fails here if the server has no connection point for the platform data stream.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            this.m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
         

@@ -8,7 +8,7 @@ namespace XAPILib
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("0F8BD9C6-5FEE-4992-AD39-AF5CBBB20C04")]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4288)))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface IDataSet : XAPILib.IDataSetUpper
     {
         /// <summary>
@@ -263,11 +263,10 @@ namespace XAPILib
         bool HasRemovedData();
 
         /// <summary>
-        /// The TypeLibFunc flag value is copied from the type library and must stay as declared so
-        /// the member metadata matches it.
+        /// FHidden hides this member in the type library; it stays callable from .NET.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(28)]
-        [System.Runtime.InteropServices.TypeLibFuncAttribute(((short)(64)))]
+        [System.Runtime.InteropServices.TypeLibFuncAttribute(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         bool HasSavedData();
 
