@@ -35,26 +35,9 @@ namespace XAPILib
         
         private void Init()
         {
-            // The sixteen bytes are the fixed interface ID of the request event stream, laid out
-            // the way the Guid byte-array constructor reads them. Changing any byte looks up a
-            // different connection point.
-            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
-                        69, 
-                        113, 
-                        175, 
-                        79, 
-                        141, 
-                        218, 
-                        241, 
-                        66, 
-                        149, 
-                        58, 
-                        153, 
-                        225, 
-                        148, 
-                        93, 
-                        148, 
-                        109});
+            // The fixed interface ID of the request event stream: the Guid of
+            // _IPlatformRequestEvents.
+            global::System.Guid tmpIID = typeof(global::XAPILib._IPlatformRequestEvents).GUID;
             // Looks up the server's connection point for this stream by its fixed interface ID.
             // This reaches the COM server, so it fails at this call if the container has no point
             // for that ID.
@@ -109,23 +92,7 @@ namespace XAPILib
         {
             // The fixed interface ID of the response event stream. The lookup works the same way
             // as for requests.
-            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
-                        247, 
-                        107, 
-                        214, 
-                        72, 
-                        126, 
-                        162, 
-                        250, 
-                        69, 
-                        161, 
-                        126, 
-                        7, 
-                        5, 
-                        79, 
-                        121, 
-                        250, 
-                        114});
+            global::System.Guid tmpIID = typeof(global::XAPILib._IPlatformResponseEvents).GUID;
             // Fails here if the server has no connection point for the response stream.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -172,23 +139,7 @@ namespace XAPILib
         {
             // The fixed interface ID of the data set event stream. The lookup works the same way
             // as for requests.
-            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
-                        243, 
-                        42, 
-                        80, 
-                        30, 
-                        237, 
-                        31, 
-                        146, 
-                        77, 
-                        189, 
-                        2, 
-                        126, 
-                        175, 
-                        89, 
-                        183, 
-                        175, 
-                        124});
+            global::System.Guid tmpIID = typeof(global::XAPILib._IDataSetEvents).GUID;
             // Fails here if the server has no connection point for the data set stream.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -235,23 +186,7 @@ namespace XAPILib
         {
             // The fixed interface ID of the platform data event stream. The lookup works the same
             // way as for requests.
-            global::System.Guid tmpIID = new global::System.Guid(new byte[] {
-                        240, 
-                        85, 
-                        3, 
-                        144, 
-                        83, 
-                        253, 
-                        119, 
-                        71, 
-                        149, 
-                        152, 
-                        255, 
-                        36, 
-                        80, 
-                        51, 
-                        74, 
-                        171});
+            global::System.Guid tmpIID = typeof(global::XAPILib._IPlatformDataEvents).GUID;
             // Fails here if the server has no connection point for the platform data stream.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new global::System.Collections.ArrayList();
