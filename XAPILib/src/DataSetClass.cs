@@ -113,12 +113,8 @@ namespace XAPILib
         public virtual extern object GetSum([In] int nCol, [In] int nStart, [In] int nEnd);
         [DispId(0x3e), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetSumByName([MarshalAs(UnmanagedType.BStr), In] string strColName, [In] int nStart, [In] int nEnd);
-        /// <summary>
-        /// The second parameter name is kept exactly as declared; only its position matters for COM
-        /// dispatch.
-        /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x19)][return: MarshalAs(UnmanagedType.Struct)]
-        public virtual extern object GetValue([In] int nRowIndex, [In] int nColndex);
+        public virtual extern object GetValue([In] int nRowIndex, [In] int nColIndex);
         [DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)][return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetValueByName([In] int nRowIndex, [MarshalAs(UnmanagedType.BStr), In] string strColName);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x3b)]

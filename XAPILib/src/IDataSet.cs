@@ -235,10 +235,6 @@ namespace XAPILib
             [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
             string strColName);
 
-        /// <summary>
-        /// The parameter name nColndex is kept as declared. Only its position and type affect the
-        /// call, not its name.
-        /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(25)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -246,7 +242,7 @@ namespace XAPILib
             [System.Runtime.InteropServices.InAttribute()]
             int nRowIndex,
             [System.Runtime.InteropServices.InAttribute()]
-            int nColndex);
+            int nColIndex);
 
         [System.Runtime.InteropServices.DispIdAttribute(26)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

@@ -38,7 +38,7 @@ namespace XAPI
         }
 
         public int GetRowCount() => rows.Count;
-        public object GetValue(int nRowIndex, int nColndex) => rows[nRowIndex][nColndex];
+        public object GetValue(int nRowIndex, int nColIndex) => rows[nRowIndex][nColIndex];
         public object GetValueByName(int nRowIndex, string strColName) => rows[nRowIndex][columns.FindIndex(c => c.Name == strColName)];
 
         public int SetValue(int nRowIndex, int nColIndex, object vValue)
