@@ -9,7 +9,7 @@ namespace XAPILib
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("0F8BD9C6-5FEE-4992-AD39-AF5CBBB20C04")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
-    public interface IDataSet : XAPILib.IDataSetUpper
+    public interface IDataSet
     {
         /// <summary>
         /// The DispId values must match the native type library, because late-bound callers look

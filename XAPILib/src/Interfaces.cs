@@ -3,13 +3,6 @@ namespace XAPILib
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Common base of the four XAPI interfaces; it declares no member of its own.
-    /// </summary>
-    public interface IDataSetUpper
-    {
-    }
-
-    /// <summary>
     /// The coclass interfaces: each stands for its class, joining the class's default interface
     /// and its event interface, and shares the default interface's Guid.
     /// </summary>

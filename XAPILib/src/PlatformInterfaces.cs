@@ -10,7 +10,7 @@ namespace XAPILib
 	/// stay as declared, or late- and early-bound calls reach different methods.
 	/// </summary>
 	[Guid("C8A4CD49-72B1-49D3-8D0E-FB773C525F76"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
-	public interface IPlatformData : IDataSetUpper
+	public interface IPlatformData
 	{
 		/// <summary>
 		/// This DispId, repeated on every interface and the coclass, is the same number on
@@ -165,7 +165,7 @@ namespace XAPILib
 	/// type, then SendData.
 	/// </summary>
 	[Guid("542ED1E1-C319-4079-B6F4-9E5973BE2809"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
-	public interface IPlatformResponse : IDataSetUpper
+	public interface IPlatformResponse
 	{
 		[DispId(1610809344)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -247,7 +247,7 @@ namespace XAPILib
 	/// container with GetData.
 	/// </summary>
 	[Guid("376EFD39-862C-4728-B5B5-2B64816DEA83"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
-	public interface IPlatformRequest : IDataSetUpper
+	public interface IPlatformRequest
 	{
 		[DispId(1610809344)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
