@@ -44,15 +44,15 @@ public class CS_XAPI : System.Web.UI.Page  // 이렇게 해야 작동한다 왜�
             // 추가 output 데이터 셋 정의                        
             OutDataSet.Name = "output";   // 쓰기나 읽기를 할때 이 데이터 셋의 name으로 요청 및 받기를 해라는 뜻이다.                  
 
-            int outrow = OutDataSet.AddColumn("col0", "STRING", 256);   
-            outrow = OutDataSet.AddColumn("col1", "STRING", 256);
+            OutDataSet.AddColumn("col0", "STRING", 256);   
+            OutDataSet.AddColumn("col1", "STRING", 256);
             
             // The bounds 0 to 10 inclusive produce eleven rows.
             for (int k_out = 0; k_out <= 10; k_out++)  // 11 row 추가할 것임
             { 
                 // SetValue below uses k_out as the row index, which works because NewRow appends
                 // rows in the same order starting at 0.
-                outrow = OutDataSet.NewRow();  // 입력되는 row를 생성 (항상 이부분을 통해서 생성해야 한다) 그렇지 않으면 에러
+                OutDataSet.NewRow();  // 입력되는 row를 생성 (항상 이부분을 통해서 생성해야 한다) 그렇지 않으면 에러
                 for (int m_out = 0; m_out <= OutDataSet.GetColumnCount() - 1; m_out++)  // outdataset 컬럼의 수만큼 순회 
                 {
                     // Every column in a row gets the same value, for example row 3 gets TEST_3 in

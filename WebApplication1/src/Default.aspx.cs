@@ -40,11 +40,10 @@ public class Default : System.Web.UI.Page
     };
 
     [STAThread]
-    public static byte[] RawSerialize(object anything, int RawSize)
+    public static byte[] RawSerialize(object anything, int rawsize)
     {
-        int rawsize = RawSize;
         // The buffer holds at least the marshalled struct (for zSample 2 × 260 UTF-16 chars =
-        // 1040 bytes), so StructureToPtr stays inside it; the first RawSize bytes are returned.
+        // 1040 bytes), so StructureToPtr stays inside it; the first rawsize bytes are returned.
         IntPtr buffer = Marshal.AllocHGlobal(Math.Max(rawsize, Marshal.SizeOf(anything)));
         try
         {
